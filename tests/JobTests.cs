@@ -33,5 +33,10 @@ public class JobTests
         names()[1].DoubleClick();
         page.Find("form").Submit();
         Assert.Equal("Escape", names()[1].TextContent);
+
+        var grid = context.Render<C1.Blazor.Grid.FlexGrid>(p => p
+            .Add(g => g.ItemsSource, new[] { new WeatherForecast() })
+            .AddChildContent<CustomColumn>(c => c.Add(n => n.Binding, "Name")));
+        Assert.Equal("", grid.Find("td").TextContent);
     }
 }

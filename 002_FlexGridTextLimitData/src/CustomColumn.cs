@@ -13,8 +13,7 @@ public class CustomColumn : GridColumn
         CellTemplate = data => b =>
         {
             b.OpenElement(0, "div");
-            // A null cell value throws here.
-            b.AddContent(2, data.ToString());
+            b.AddContent(2, data?.ToString());
             b.CloseElement();
         };
     }
