@@ -25,10 +25,9 @@ public class CustomColumn : GridColumn
     {
         return builder =>
         {
-            var value = Grid[row, this];
             // The cast throws if the cell holds a non-string value; a null cell leaves
             // CurrentValue null until the user types.
-            CurrentValue = (string)value;
+            CurrentValue = (string)Grid[row, this];
             builder.OpenComponent<C1MaskedTextBox>(0);
             builder.AddAttribute(1, "Text", CurrentValue);
             builder.AddAttribute(2, "Mask", "(999) 000-0000");

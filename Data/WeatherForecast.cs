@@ -12,7 +12,7 @@ namespace FlexGrid_Text_Limit.Data
         /// Integer math truncates toward zero: 37 C gives 333/5 = 66, plus 32 is 98; -7 gives -12,
         /// plus 32 is 20.
         /// </summary>
-        public int TemperatureF => (int)(TemperatureC * 9/5 + 32);
+        public int TemperatureF => TemperatureC * 9/5 + 32;
 
         public string Summary { get; set; }
 

@@ -10,7 +10,8 @@ namespace FlexGrid_Text_Limit.Data
             // A new unseeded Random each call yields different temperatures per call; Summary is
             // never set and stays null.
             var rng = new Random();
-            var arr = new WeatherForecast[]{
+            // The work is synchronous; the result is wrapped as an already-completed task.
+            return Task.FromResult(new WeatherForecast[]{
                 new WeatherForecast {
                     // Entries are dated one to five days after startDate, so none falls on
                     // startDate itself.
@@ -42,9 +43,7 @@ namespace FlexGrid_Text_Limit.Data
                     Name = "Key",
                     TemperatureC = rng.Next(-20, 55)
                 }
-            };
-            // The work is synchronous; the result is wrapped as an already-completed task.
-            return Task.FromResult(arr);
+            });
         }
     }
 }
